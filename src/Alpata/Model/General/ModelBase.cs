@@ -1,0 +1,7 @@
+namespace Alpata.Model.General
+{
+    public abstract class ModelBase
+    {
+        public long Id { get; set; }
+    }
+}

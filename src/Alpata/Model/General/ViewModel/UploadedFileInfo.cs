@@ -1,0 +1,7 @@
+namespace Alpata.Model.General.ViewModel
+{
+    public class UploadedFileInfo
+    {
+        public string FileName { get; set; }
+    }
+}
