@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
-using System.Linq;
 using GalbeLor.SigortaSystem.Model.Entities;
+using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Data.Sqlite;
 using Microsoft.EntityFrameworkCore;
 using Xunit;
@@ -32,12 +32,26 @@ namespace Tests
             connection.Open();
             using var db = new TestDb(connection);
             db.Database.EnsureCreated();
-            db.AddRange(new CariDokumanYukleme { CariId = 7, DosyaYolu = "d/a.pdf" }, new Ornek { Kodu = "K1" });
+            db.AddRange(new CariDokumanYukleme { DosyaYolu = "d/a.pdf" }, new Ornek { Kodu = "K1" });
             db.SaveChanges();
             db.ChangeTracker.Clear();
-            var yukleme = db.Yuklemeler.FromSqlRaw("SELECT * FROM TblSigortaSystemCariDokumanYukleme").Single();
-            Assert.Equal((7L, "d/a.pdf"), (yukleme.CariId, yukleme.DosyaYolu));
+            Assert.Equal("d/a.pdf", db.Yuklemeler.FromSqlRaw("SELECT * FROM TblSigortaSystemCariDokumanYukleme").Single().DosyaYolu);
             Assert.Equal("K1", db.Ornekler.FromSqlRaw("SELECT * FROM TblOrnek").Single().Kodu);
+        }
+
+        [Fact]
+        public async Task UploadRepliesWithNotAndFileNames()
+        {
+            using var client = new WebApplicationFactory<Program>().CreateClient();
+            var form = new MultipartFormDataContent
+            {
+                { new StringContent("N1"), "Not" },
+                { new ByteArrayContent(new byte[1]), "Files", "a.txt" },
+                { new ByteArrayContent(new byte[1]), "Files", "b.pdf" }
+            };
+            var reply = await (await client.PostAsync("/upload", form)).Content.ReadAsStringAsync();
+            Assert.Contains("\"not\":\"N1\"", reply);
+            Assert.Contains("\"uploadedFiles\":[{\"fileName\":\"a.txt\"},{\"fileName\":\"b.pdf\"}]", reply);
         }
     }
 }
